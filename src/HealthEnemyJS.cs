@@ -3,7 +3,7 @@ using UnityEngine.UI;
 [System.Serializable]
 [RequireComponent(typeof(AudioSource))]
 
-public class HealthKill : MonoBehaviour 
+public class HealthEnemyJS : MonoBehaviour 
 {
 	/// <summary>
 	/// Shared by every instance because it is static. NonSerialized keeps it out of the inspector.
