@@ -58,13 +58,12 @@ public class GreenPhaseController : MonoBehaviour
 	/// Only the objects named below are hidden. Greencollider5 is parked at y -30, below the floor,
 	/// so the Cthulhu zone cannot fire until the water zone raises it.
 	/// </summary>
-	public virtual void start()
+	public virtual void Start()
 	{
 		info = (Text)GetComponent("Text");
 		anim1 = (Animator)GetComponent("Animator");
 		anim2 = (Animator)GetComponent("Animator");
 		anim3 = (Animator)GetComponent("Animator");
-		Environment = GetComponent<GameObject>();
 		Environment.SetActive(false);
 		Environment2.SetActive(false);
 		Environment3.SetActive(false);

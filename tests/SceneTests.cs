@@ -88,3 +88,55 @@ public class SaveLoadTests : SceneTest
 		Assert.Equal(100, HealthEnemyJS.playerHealth);
 	}
 }
+
+public class GreenPhaseTests : SceneTest
+{
+	[Fact]
+	public void StartingParksTheCthulhuZoneAndHidesTheSpawns()
+	{
+		GreenPhaseController green = new Scene().player.GetComponent<GreenPhaseController>();
+		Assert.Equal(new Vector3(-32.06f, -30, 45.64f), green.Greencollider5.transform.position);
+		Assert.False(green.vootspawn1.activeSelf);
+		Assert.False(green.note.activeSelf);
+		Assert.Contains("jumpscare shown", output.ToString());
+	}
+
+	[Fact]
+	public void TheZonesInOrderRunTheScare()
+	{
+		Scene scene = new Scene();
+		GreenPhaseController green = scene.player.GetComponent<GreenPhaseController>();
+		scene.Step("greenvootspawn1begin");
+		Assert.Equal("Green Phase", scene.player.GetComponent<Text>().text);
+		Assert.Equal(Color.green, scene.player.GetComponent<Text>().color);
+		Assert.True(green.note.activeSelf);
+		scene.Step("greencolliderENVcgange");
+		Assert.Equal(new Vector3(-31.89f, 0.32f, 37.05f), green.Greencollider2.transform.position);
+		scene.Step("greencolliderblooddrip");
+		Assert.False(green.vootspawn1.activeSelf);
+		scene.Step("greencolliderbloovoot1");
+		Assert.Contains("Environment2 destroyed", output.ToString());
+		Assert.True(green.GreenPICKUP.activeSelf);
+		scene.Step("greencolliderbath");
+		Assert.True(green.watervoot.activeSelf);
+		Assert.True(green.atoypsedooropen.activeSelf);
+		scene.Step("water");
+		Assert.Equal(new Vector3(-32.06f, 0.32f, 45.64f), green.Greencollider5.transform.position);
+		Assert.True(green.vootspawn3.activeSelf);
+		scene.Step("greencollideChuthulu");
+		Assert.True(green.vootspawn4.activeSelf);
+		Assert.Equal(new Vector3(-31.98f, 1.95f, 37.51f), green.vootspawn4.transform.position);
+	}
+
+	[Fact]
+	public void LeavingAZoneSinksItsCollider()
+	{
+		Scene scene = new Scene();
+		GreenPhaseController green = scene.player.GetComponent<GreenPhaseController>();
+		scene.Step("exit:greencolliderENVcgange");
+		Assert.Equal(new Vector3(-31.42f, -3, 31.74f), green.Greencollider1.transform.position);
+		scene.Step("water");
+		scene.Step("exit:greencollideChuthulu");
+		Assert.Equal(-30, green.Greencollider5.transform.position.y);
+	}
+}
