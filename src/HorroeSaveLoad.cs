@@ -226,10 +226,11 @@ public class HorroeSaveLoad : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Writes only score, pickups and UI state. HEALTH is not written here.
+	/// Writes health, score, pickups and UI state.
 	/// </summary>
 	public virtual void Save()
 	{
+		PlayerPrefs.SetInt("HEALTH", HealthEnemyJS.playerHealth);
 		PlayerPrefs.SetInt("SCORE", HorrorScore.goldCount);
 		PlayerPrefs.SetInt("PICKUP", jemsPointLVL01.jemsCount);
 		PlayerPrefs.SetInt("UI", UIcounter.UICount);

@@ -87,6 +87,19 @@ public class SaveLoadTests : SceneTest
 		scene.Step("reward");
 		Assert.Equal(100, HealthEnemyJS.playerHealth);
 	}
+
+	[Fact]
+	public void SaveThenLoadKeepsHealth()
+	{
+		Scene scene = new Scene();
+		scene.Step("opendoortrigger RED");
+		scene.Step("save");
+		scene.Step("load");
+		Assert.Equal(16, HealthEnemyJS.playerHealth);
+		Assert.False(scene.health.GetComponent<PlayerHealthText>().deadmsg.activeSelf);
+		new Scene();
+		Assert.Equal(16, HealthEnemyJS.playerHealth);
+	}
 }
 
 public class GreenPhaseTests : SceneTest
