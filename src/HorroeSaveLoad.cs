@@ -92,7 +92,7 @@ public class HorroeSaveLoad : MonoBehaviour
 		HorrorScore.goldCount = PlayerPrefs.GetInt("SCORE");
 		jemsPointLVL01.jemsCount = PlayerPrefs.GetInt("PICKUP");
 		UIcounter.UICount = PlayerPrefs.GetInt("UI");
-		PlayerPrefs.GetFloat("timer_old", timecounter.old_time_2);
+		timecounter.old_time_2 = PlayerPrefs.GetFloat("timer_old", timecounter.old_time_2);
 		Roof.SetActive(true);
 		// A stored UI value of 1 skips the help screen and shows the start object at the origin.
 		if (UIcounter.UICount == 1)
@@ -239,21 +239,24 @@ public class HorroeSaveLoad : MonoBehaviour
 	public virtual void Load()
 	{
 		HealthEnemyJS.playerHealth = PlayerPrefs.GetInt("HEALTH");
+		if (HealthEnemyJS.playerHealth <= 1)
+			HealthEnemyJS.playerHealth = 40;
 		HorrorScore.goldCount = PlayerPrefs.GetInt("SCORE");
 		jemsPointLVL01.jemsCount = PlayerPrefs.GetInt("PICKUP");
 		UIcounter.UICount = PlayerPrefs.GetInt("UI");
 	}
 
 	/// <summary>
-	/// Adding 100 and clamping keeps health at most 100. It saves under GOLD and MAGIC, keys that
-	/// Start and Load never read.
+	/// Adding 100 and clamping keeps health at most 100. It saves under MAGIC, a key that Start and
+	/// Load never read.
 	/// </summary>
 	public virtual void claim_reward_chinese()
 	{
 		HealthEnemyJS.playerHealth += 100;
 		if (HealthEnemyJS.playerHealth >= 100)
 			HealthEnemyJS.playerHealth = 100;
-		PlayerPrefs.SetInt("GOLD", HorrorScore.goldCount);
+		PlayerPrefs.SetInt("HEALTH", HealthEnemyJS.playerHealth);
+		PlayerPrefs.SetInt("SCORE", HorrorScore.goldCount);
 		PlayerPrefs.SetInt("PICKUP", jemsPointLVL01.jemsCount);
 		PlayerPrefs.SetInt("MAGIC", MagicPointLVL01.MagicCount);
 	}

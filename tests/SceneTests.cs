@@ -63,8 +63,9 @@ public class SaveLoadTests : SceneTest
 	[Fact]
 	public void SceneStartLoadsPickupsAndHelp()
 	{
-		File.WriteAllText("PlayerPrefs.txt", "PICKUP=2\nUI=1\n");
+		File.WriteAllText("PlayerPrefs.txt", "PICKUP=2\nUI=1\ntimer_old=16\n");
 		HorroeSaveLoad menu = new Scene().menu.GetComponent<HorroeSaveLoad>();
+		Assert.Equal(16, timecounter.old_time_2);
 		Assert.False(menu.yellow1.activeSelf);
 		Assert.False(menu.pink5.activeSelf);
 		Assert.True(menu.blue1.activeSelf);
@@ -86,12 +87,16 @@ public class SaveLoadTests : SceneTest
 		Assert.Contains("UI=0", saved);
 		scene.Step("reward");
 		Assert.Equal(100, HealthEnemyJS.playerHealth);
+		new Scene();
+		Assert.Equal(100, HealthEnemyJS.playerHealth);
 	}
 
 	[Fact]
 	public void SaveThenLoadKeepsHealth()
 	{
 		Scene scene = new Scene();
+		scene.Step("load");
+		Assert.Equal(40, HealthEnemyJS.playerHealth);
 		scene.Step("opendoortrigger RED");
 		scene.Step("save");
 		scene.Step("load");
